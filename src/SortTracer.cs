@@ -854,11 +854,11 @@ namespace Sortiranje
 					switch (iNextLine) 
 					{
 						// Line 2 starts a stepped run. The input is copied so that restart can
-						// undo it.
+						// undo it; after an earlier run it is first restored, as in sortNOW.
 						case 2: /*datum(2) data array*/
 							state = st_states.DRAW1;
 							iNextLine ++;
-							BackupArray = new Array(DataArray);
+							if (BackupArray != null) DataArray.copyArray(BackupArray); else BackupArray = new Array(DataArray);
 							break;
 						case 3: /*first comment*/
 						case 5: /*int j,tmp*/
@@ -1059,7 +1059,7 @@ namespace Sortiranje
 						case 2: /*datum(2) data array*/
 							state = st_states.DRAW1;
 							iNextLine ++;
-							BackupArray = new Array(DataArray);
+							if (BackupArray != null) DataArray.copyArray(BackupArray); else BackupArray = new Array(DataArray);
 							break;
 						case 3: /*first comment*/
 						case 5: /*int j,tmp*/
@@ -1219,7 +1219,7 @@ namespace Sortiranje
 						case 2:/*datum(2) data array*/
 							state = st_states.DRAW1;
 							iNextLine ++;
-							BackupArray = new Array(DataArray);
+							if (BackupArray != null) DataArray.copyArray(BackupArray); else BackupArray = new Array(DataArray);
 							break;
 						case 3:/*first comment*/
 						case 5: /*int j,tmp*/
@@ -1405,7 +1405,7 @@ namespace Sortiranje
 						case 2:/*datum(2) data array*/
 							state = st_states.DRAW1;
 							iNextLine ++;
-							BackupArray = new Array(DataArray);
+							if (BackupArray != null) DataArray.copyArray(BackupArray); else BackupArray = new Array(DataArray);
 							break;
 						case 3:/*first comment*/
 							iNextLine = 5;
@@ -2010,7 +2010,7 @@ namespace Sortiranje
 						case 2:/*datum(2) data array*/
 							state = st_states.DRAW1;
 							iNextLine ++;
-							BackupArray = new Array(DataArray);
+							if (BackupArray != null) DataArray.copyArray(BackupArray); else BackupArray = new Array(DataArray);
 							break;
 						case 3:/*first comment*/
 							iNextLine = 5;
@@ -2672,7 +2672,7 @@ namespace Sortiranje
 						case 2:/*datum(2) data array*/
 							state = st_states.DRAW1;
 							iNextLine ++;
-							BackupArray = new Array(DataArray);
+							if (BackupArray != null) DataArray.copyArray(BackupArray); else BackupArray = new Array(DataArray);
 							break;
 						case 3:/*first comment*/
 							iNextLine = 5;
