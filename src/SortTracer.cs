@@ -240,9 +240,9 @@ namespace Sortiranje
 						case 9: //min/max cond
 							temp =(order == sort_order.ASCENDING);
 							if (temp)
-								return "Checking condition: "+Convert.ToString(DataArray.returnValue(iIIndex))+"<"+Convert.ToString(DataArray.returnValue(iJIndex));
+								return "Checking condition: "+Convert.ToString(DataArray.returnValue(iJIndex))+"<"+Convert.ToString(DataArray.returnValue(iIIndex));
 							else
-								return "Checking condition: "+Convert.ToString(DataArray.returnValue(iIIndex))+">"+Convert.ToString(DataArray.returnValue(iJIndex));
+								return "Checking condition: "+Convert.ToString(DataArray.returnValue(iJIndex))+">"+Convert.ToString(DataArray.returnValue(iIIndex));
 						case 11: /*swaping tmp*/
 						case 12: /*swaping*/
 						case 13:
@@ -389,8 +389,8 @@ namespace Sortiranje
 							return "Begining of merge sort...";
 						case 5: /*n=length*/
 							return "Creating temporary array";
-						case 6: /*start heaping*/ 
-							return "Now start heapsort";
+						case 6: /*start merge sort*/ 
+							return "Now start merge sort";
 						case 7: /*kraj heaping*/
 							temp =(order == sort_order.ASCENDING);
 							if (temp)
