@@ -26,8 +26,7 @@ namespace Sortiranje.Tests
 
         static int[] values(Form1 form)
         {
-            Array data = tracerOf(form).DataArray;
-            return Enumerable.Range(0, data.getLength()).Select(data.returnValue).ToArray();
+            return SortTracerTests.values(tracerOf(form));
         }
 
         static void enter(Form1 form, string text)

@@ -18,7 +18,7 @@ namespace Sortiranje.Tests
             return tracer;
         }
 
-        static int[] values(SortTracer tracer)
+        internal static int[] values(SortTracer tracer)
         {
             int[] result = new int[tracer.DataArray.getLength()];
             for (int i = 0; i < result.Length; i++)
