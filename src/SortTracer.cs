@@ -544,6 +544,8 @@ namespace Sortiranje
 			// copy.
 			if (BackupArray != null) DataArray.copyArray(BackupArray);
 			else BackupArray = new Array(DataArray);
+			// A stepped run that was under way is dropped, so the next step starts again at line 2.
+			iNextLine = 2; bICounter = false; bJCounter = false;
 
 			//selects sorting type
 			switch (sort)
@@ -2727,7 +2729,7 @@ namespace Sortiranje
 							aRet.modify(30,counter++);
 							aRet.modify(DataArray.getLength(),counter++);
 							aRet.modify(0,counter++);//zadnji redak
-							aRet.modify(iDim,counter++);
+							aRet.modify(iDim-1,counter++);
 							aRet.modify(41,counter++);
 							aRet.modify(DataArray.getLength(),counter++);
 							aRet.modify(iSib,counter++);// i++
@@ -2781,7 +2783,7 @@ namespace Sortiranje
 							aRet.modify(30,counter++);
 							aRet.modify(DataArray.getLength(),counter++);
 							aRet.modify(0,counter++);//last line
-							aRet.modify(iDim,counter++);
+							aRet.modify(iDim-1,counter++);
 							aRet.modify(41,counter++);
 							aRet.modify(DataArray.getLength(),counter++);
 							aRet.modify(iSib,counter++);// i++
@@ -2799,7 +2801,7 @@ namespace Sortiranje
 							aRet.modify(30,counter++);
 							aRet.modify(DataArray.getLength(),counter++);
 							aRet.modify(0,counter++);//zadnji redak
-							aRet.modify(iDim,counter++);
+							aRet.modify(iDim-1,counter++);
 							aRet.modify(41,counter++);
 							aRet.modify(DataArray.getLength(),counter++);
 							aRet.modify(iSib,counter++);// i++
@@ -2817,7 +2819,7 @@ namespace Sortiranje
 							aRet.modify(30,counter++);
 							aRet.modify(DataArray.getLength(),counter++);
 							aRet.modify(0,counter++);//zadnji redak
-							aRet.modify(iDim,counter++);
+							aRet.modify(iDim-1,counter++);
 							minOrMax(54,counter++);
 							aRet.modify(DataArray.getLength(),counter++);
 							aRet.modify(iLine,counter++);
@@ -2848,7 +2850,7 @@ namespace Sortiranje
 							aRet.modify(30,counter++);
 							aRet.modify(DataArray.getLength(),counter++);
 							aRet.modify(0,counter++);//zadnji redak
-							aRet.modify(iDim,counter++);
+							aRet.modify(iDim-1,counter++);
 							aRet.modify(44,counter++);
 							aRet.modify(DataArray.getLength(),counter++);
 							aRet.modify(iLower,counter++);
@@ -2883,7 +2885,7 @@ namespace Sortiranje
 							aRet.modify(30,counter++);
 							aRet.modify(DataArray.getLength(),counter++);
 							aRet.modify(0,counter++);//zadnji redak
-							aRet.modify(iDim,counter++);
+							aRet.modify(iDim-1,counter++);
 							aRet.modify(44,counter++);
 							aRet.modify(DataArray.getLength(),counter++);
 							aRet.modify(iLower,counter++);
@@ -2923,7 +2925,7 @@ namespace Sortiranje
 							aRet.modify(30,counter++);
 							aRet.modify(DataArray.getLength(),counter++);
 							aRet.modify(0,counter++);//zadnji redak
-							aRet.modify(iDim,counter++);
+							aRet.modify(iDim-1,counter++);
 							if (iNextLine == 23) 
 							{aRet.modify(46,counter++);
 								aRet.modify(DataArray.getLength(),counter++);
@@ -2947,7 +2949,7 @@ namespace Sortiranje
 							aRet.modify(30,counter++);
 							aRet.modify(DataArray.getLength(),counter++);
 							aRet.modify(0,counter++);//zadnji redak
-							aRet.modify(iDim,counter++);
+							aRet.modify(iDim-1,counter++);
 							minOrMax(54,counter++);
 							aRet.modify(DataArray.getLength(),counter++);
 							aRet.modify(iLine,counter++);
@@ -2966,7 +2968,7 @@ namespace Sortiranje
 							aRet.modify(30,counter++);
 							aRet.modify(DataArray.getLength(),counter++);
 							aRet.modify(0,counter++);//zadnji redak
-							aRet.modify(iDim,counter++);
+							aRet.modify(iDim-1,counter++);
 							minOrMax(54,counter++);
 							aRet.modify(DataArray.getLength(),counter++);
 							aRet.modify(iLine,counter++);
@@ -2981,7 +2983,7 @@ namespace Sortiranje
 							aRet.modify(30,counter++);
 							aRet.modify(DataArray.getLength(),counter++);
 							aRet.modify(0,counter++);
-							aRet.modify(iDim,counter++);
+							aRet.modify(iDim-1,counter++);
 							aRet.modify(300,counter++); //heapsortStack
 							counter = addHeapSortStackGraphic(counter);
 							minOrMax(56,counter++);
@@ -3005,7 +3007,7 @@ namespace Sortiranje
 							aRet.modify(30,counter++);
 							aRet.modify(DataArray.getLength(),counter++);
 							aRet.modify(0,counter++);//zadnji redak
-							aRet.modify(iDim,counter++);
+							aRet.modify(iDim-1,counter++);
 							aRet.modify(300,counter++); //heapsortStack
 							counter = addHeapSortStackGraphic(counter);
 							aRet.modify(41,counter++);
@@ -3018,7 +3020,7 @@ namespace Sortiranje
 							aRet.modify(30,counter++);
 							aRet.modify(DataArray.getLength(),counter++);
 							aRet.modify(0,counter++);//zadnji redak
-							aRet.modify(iDim,counter++);
+							aRet.modify(iDim-1,counter++);
 							aRet.modify(300,counter++); //heapsortStack
 							counter = addHeapSortStackGraphic(counter);
 							aRet.modify(41,counter++);
@@ -3039,7 +3041,7 @@ namespace Sortiranje
 								aRet.modify(30,counter++);
 								aRet.modify(DataArray.getLength(),counter++);
 								aRet.modify(0,counter++);
-								aRet.modify(iDim,counter++);
+								aRet.modify(iDim-1,counter++);
 								aRet.modify(300,counter++);
 								counter = addHeapSortStackGraphic(counter);
 								aRet.modify(41,counter++);

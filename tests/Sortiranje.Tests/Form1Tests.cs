@@ -61,6 +61,36 @@ namespace Sortiranje.Tests
                 control<Button>(form, "sortButton").PerformClick();
                 Assert.Equal(new[] { 1, 2, 5, 9 }, values(form));
                 Assert.Equal(st_states.END, tracerOf(form).returnState());
+
+                // Sort in the middle of a stepped run ends that run: the next step starts a new one.
+                for (int i = 0; i < 7; i++)
+                    control<Button>(form, "stepButton").PerformClick();
+                control<Button>(form, "sortButton").PerformClick();
+                Assert.Equal(new[] { 1, 2, 5, 9 }, values(form));
+                control<Button>(form, "stepButton").PerformClick();
+                Assert.Equal(new[] { 5, 2, 9, 1 }, values(form));
+                Assert.Equal(3, tracerOf(form).returnNextLine());
+            }
+        }
+
+        [Fact]
+        public void SteppedHeapSortWhitensOnlyTheHeap()
+        {
+            using (Form1 form = openForm())
+            {
+                enter(form, "5 2 9 1");
+                control<ComboBox>(form, "sortComboBox").SelectedIndex = (int)sort_type.HEAP;
+                SortTracer tracer = tracerOf(form);
+                for (int steps = 0; tracer.returnNextLine() != 9; steps++)
+                {
+                    Assert.True(steps < 1000, "the stepped run does not reach line 9");
+                    control<Button>(form, "stepButton").PerformClick();
+                }
+                // Line 9 runs Heapify(0, 3): cells 0 to 2 are the heap, and cell 3 holds the 9.
+                control<Button>(form, "stepButton").PerformClick();
+                Bitmap picture = (Bitmap)control<PictureBox>(form, "pictureBox").Image;
+                Assert.Equal(Color.White.ToArgb(), picture.GetPixel(206, 160).ToArgb());
+                Assert.Equal(Color.DarkTurquoise.ToArgb(), picture.GetPixel(231, 160).ToArgb());
             }
         }
 
